@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+
+namespace Model
+{
+    /// <summary>
+    /// Group node; parts in Objects are drawn through it.
+    /// </summary>
+    public class cxGroup : cxObject
+    {
+
+        /// <summary>
+        /// 家具类型
+        /// </summary>
+        public String GoodsType { get; set; }
+
+        /// <summary>
+        /// 家具子类型
+        /// </summary>
+        public String SubType { get; set; }
+
+        /// <summary>
+        /// 用于存储部件
+        /// </summary>
+        public List<cxObjectPart> Objects { get; set; }
+        /// <summary>
+        /// Dimensions come from the group attributes first, with depth as length, and are
+        /// overwritten by the Transform values when a Transform exists.
+        /// </summary>
+        public cxGroup(SingleGroup obj)
+        {
+            this.name = obj.Name;
+            this.classname = "SingleGroup";
+            this.NodeID = obj.NodeID;
+            this.Memo = obj.Memo;
+            this.GoodsType = obj.GoodsType;
+            this.SubType = obj.SubType;
+            this.width = obj.width;
+            this.length = obj.depth;
+            this.height = obj.height;
+            this.Parent = null;
+            this.position = new cxPoint3D();
+            this.rotation = new cxPoint3D();
+            if (obj.Transform != null)
+            {
+                // Groups use x, y, z, while parts use x1, y1, z1 from the same Transform type.
+                this.position.X = Convert.ToDouble(obj.Transform.x);
+                this.position.Y = Convert.ToDouble(obj.Transform.y);
+                this.position.Z = Convert.ToDouble(obj.Transform.z);
+                this.rotation.X = Convert.ToDouble(obj.Transform.ax);
+                this.rotation.Y = Convert.ToDouble(obj.Transform.ay);
+                // The Z rotation is negated for groups, whereas parts negate Y in getPart.
+                this.rotation.Z = -Convert.ToDouble(obj.Transform.az);
+                this.width = Convert.ToDouble(obj.Transform.width);
+                this.length = Convert.ToDouble(obj.Transform.length);
+                this.height = Convert.ToDouble(obj.Transform.height);
+            }
+
+            Objects = new List<cxObjectPart>();
+
+        }
+        /// <summary>
+        /// This hides cxObject.Draw instead of overriding it, so a call through a cxObject
+        /// reference runs the empty base method and draws no parts.
+        /// </summary>
+        public virtual void Draw()
+        {
+            foreach (cxObjectPart item in this.Objects)
+                item.Draw();
+        }
+    }
+}
