@@ -1,0 +1,9 @@
+namespace Model
+{
+    /// <summary>
+    /// 商品清单
+    /// </summary>
+    public class GoodsList
+    {
+    }
+}
