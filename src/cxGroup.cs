@@ -60,10 +60,10 @@ namespace Model
 
         }
         /// <summary>
-        /// This hides cxObject.Draw instead of overriding it, so a call through a cxObject
-        /// reference runs the empty base method and draws no parts.
+        /// Overrides cxObject.Draw, so a call through a cxObject reference draws each part in
+        /// Objects.
         /// </summary>
-        public virtual void Draw()
+        public override void Draw()
         {
             foreach (cxObjectPart item in this.Objects)
                 item.Draw();
