@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Model
 {
@@ -44,16 +45,16 @@ namespace Model
             if (obj.Transform != null)
             {
                 // Groups use x, y, z, while parts use x1, y1, z1 from the same Transform type.
-                this.position.X = Convert.ToDouble(obj.Transform.x);
-                this.position.Y = Convert.ToDouble(obj.Transform.y);
-                this.position.Z = Convert.ToDouble(obj.Transform.z);
-                this.rotation.X = Convert.ToDouble(obj.Transform.ax);
-                this.rotation.Y = Convert.ToDouble(obj.Transform.ay);
+                this.position.X = Convert.ToDouble(obj.Transform.x, CultureInfo.InvariantCulture);
+                this.position.Y = Convert.ToDouble(obj.Transform.y, CultureInfo.InvariantCulture);
+                this.position.Z = Convert.ToDouble(obj.Transform.z, CultureInfo.InvariantCulture);
+                this.rotation.X = Convert.ToDouble(obj.Transform.ax, CultureInfo.InvariantCulture);
+                this.rotation.Y = Convert.ToDouble(obj.Transform.ay, CultureInfo.InvariantCulture);
                 // The Z rotation is negated for groups, whereas parts negate Y in getPart.
-                this.rotation.Z = -Convert.ToDouble(obj.Transform.az);
-                this.width = Convert.ToDouble(obj.Transform.width);
-                this.length = Convert.ToDouble(obj.Transform.length);
-                this.height = Convert.ToDouble(obj.Transform.height);
+                this.rotation.Z = -Convert.ToDouble(obj.Transform.az, CultureInfo.InvariantCulture);
+                this.width = Convert.ToDouble(obj.Transform.width, CultureInfo.InvariantCulture);
+                this.length = Convert.ToDouble(obj.Transform.length, CultureInfo.InvariantCulture);
+                this.height = Convert.ToDouble(obj.Transform.height, CultureInfo.InvariantCulture);
             }
 
             Objects = new List<cxObjectPart>();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Model
 {
@@ -426,18 +427,18 @@ namespace Model
             this.classname = obj.cclass;
             this.NodeID = obj.NodeID;
             this.Memo = obj.Memo;
-            this.width = Convert.ToDouble(obj.Transform.width);
-            this.length = Convert.ToDouble(obj.Transform.length);
-            this.height = Convert.ToDouble(obj.Transform.height);
+            this.width = Convert.ToDouble(obj.Transform.width, CultureInfo.InvariantCulture);
+            this.length = Convert.ToDouble(obj.Transform.length, CultureInfo.InvariantCulture);
+            this.height = Convert.ToDouble(obj.Transform.height, CultureInfo.InvariantCulture);
             this.Parent = null;
             this.position = new cxPoint3D();
             this.rotation = new cxPoint3D();
-            this.position.X = Convert.ToDouble(obj.Transform.x1);
-            this.position.Y = Convert.ToDouble(obj.Transform.y1);
-            this.position.Z = Convert.ToDouble(obj.Transform.z1);
-            this.rotation.X = Convert.ToDouble(obj.Transform.ax);
-            this.rotation.Y = Convert.ToDouble(obj.Transform.ay);
-            this.rotation.Z = Convert.ToDouble(obj.Transform.az);
+            this.position.X = Convert.ToDouble(obj.Transform.x1, CultureInfo.InvariantCulture);
+            this.position.Y = Convert.ToDouble(obj.Transform.y1, CultureInfo.InvariantCulture);
+            this.position.Z = Convert.ToDouble(obj.Transform.z1, CultureInfo.InvariantCulture);
+            this.rotation.X = Convert.ToDouble(obj.Transform.ax, CultureInfo.InvariantCulture);
+            this.rotation.Y = Convert.ToDouble(obj.Transform.ay, CultureInfo.InvariantCulture);
+            this.rotation.Z = Convert.ToDouble(obj.Transform.az, CultureInfo.InvariantCulture);
             this.DrillData = new List<Drill>();
             // Only the SpecialDrill entries of each DrillData item are flattened into one list; a
             // null DrillData or SpecialDrill throws.
@@ -469,19 +470,19 @@ namespace Model
             Part.classname = obj.cclass;
             Part.NodeID = obj.NodeID;
             Part.Memo = obj.Memo;
-            Part.width = Convert.ToDouble(obj.Transform.width);
-            Part.length = Convert.ToDouble(obj.Transform.length);
-            Part.height = Convert.ToDouble(obj.Transform.height);
+            Part.width = Convert.ToDouble(obj.Transform.width, CultureInfo.InvariantCulture);
+            Part.length = Convert.ToDouble(obj.Transform.length, CultureInfo.InvariantCulture);
+            Part.height = Convert.ToDouble(obj.Transform.height, CultureInfo.InvariantCulture);
             Part.Parent = null;
             Part.position = new cxPoint3D();
             Part.rotation = new cxPoint3D();
-            Part.position.X = Convert.ToDouble(obj.Transform.x1);
-            Part.position.Y = Convert.ToDouble(obj.Transform.y1);
-            Part.position.Z = Convert.ToDouble(obj.Transform.z1);
-            Part.rotation.X = Convert.ToDouble(obj.Transform.ax);
+            Part.position.X = Convert.ToDouble(obj.Transform.x1, CultureInfo.InvariantCulture);
+            Part.position.Y = Convert.ToDouble(obj.Transform.y1, CultureInfo.InvariantCulture);
+            Part.position.Z = Convert.ToDouble(obj.Transform.z1, CultureInfo.InvariantCulture);
+            Part.rotation.X = Convert.ToDouble(obj.Transform.ax, CultureInfo.InvariantCulture);
             // Sign flip on ay; it pairs with the Y mirroring used in getTransform.
-            Part.rotation.Y = -Convert.ToDouble(obj.Transform.ay);
-            Part.rotation.Z = Convert.ToDouble(obj.Transform.az);
+            Part.rotation.Y = -Convert.ToDouble(obj.Transform.ay, CultureInfo.InvariantCulture);
+            Part.rotation.Z = Convert.ToDouble(obj.Transform.az, CultureInfo.InvariantCulture);
             Part.DrillData = new List<Drill>();
             foreach (var item in obj.DrillData)
             {

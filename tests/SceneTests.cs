@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using Model;
@@ -41,6 +42,15 @@ namespace Tests
         internal static SceneBOM Read(string xml)
         {
             return (SceneBOM)new XmlSerializer(typeof(SceneBOM)).Deserialize(new StringReader(xml));
+        }
+
+        /// <summary>Runs build under a culture whose decimal separator is a comma.</summary>
+        static T InCommaCulture<T>(Func<T> build)
+        {
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { return build(); }
+            finally { CultureInfo.CurrentCulture = saved; }
         }
 
         static string Write(SceneBOM scene)
@@ -109,6 +119,9 @@ namespace Tests
             Assert.Equal((0.0, 0.0, 0.0), (shelf.position.X, shelf.position.Y, shelf.position.Z));
             Assert.Equal((0.0, 0.0, 0.0), (shelf.rotation.X, shelf.rotation.Y, shelf.rotation.Z));
             Assert.Equal((400.0, 250.0, 300.0), (shelf.width, shelf.length, shelf.height));
+
+            compose.SingleGroup[0].Transform.x = "100.5";
+            Assert.Equal(100.5, InCommaCulture(() => new cxGroup(compose.SingleGroup[0])).position.X);
         }
 
         [Fact]
@@ -132,6 +145,10 @@ namespace Tests
             Assert.Equal(("Side", "Panel", 10.0, 3), (copy.name, copy.classname, copy.position.X, copy.DrillData.Count));
             Assert.Equal((0.0, -15.0, 90.0), (copy.rotation.X, copy.rotation.Y, copy.rotation.Z));
             Assert.Same(side.Material, copy.material);
+
+            side.Transform.x1 = "10.5";
+            Assert.Equal(10.5, InCommaCulture(() => new cxObjectPart(side)).position.X);
+            Assert.Equal(10.5, InCommaCulture(() => { copy.getPart(side, copy); return copy; }).position.X);
         }
 
         [Fact]
