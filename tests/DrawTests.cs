@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J7: a group held as a cxObject draws each of its parts.
+    /// A group held as a cxObject draws each of its parts.
     /// </summary>
     public class DrawTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J4 to J6: placing nodes, the matrix helpers and the bounds of point lists.
+    /// Placing nodes, the matrix helpers and the bounds of point lists.
     /// </summary>
     public class PlacementTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J1 to J3: a scene read from XML, and the group and part nodes built from it.
+    /// A scene read from XML, and the group and part nodes built from it.
     /// </summary>
     public class SceneTests
     {
