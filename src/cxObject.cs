@@ -287,8 +287,7 @@ namespace Model
             }
             
             // pt is not modified; a new point is returned.
-            cxPoint3D pt1 =transformVect(Trs, pt);
-            return pt1;
+            return transformVect(Trs, pt);
         }
 
         /// <summary>
@@ -450,12 +449,8 @@ namespace Model
                 }
 
             }
-            // The new Material is replaced at once; the part shares the Material, CncCode and
-            // FinishShape instances of obj.
-            this.material = new Material();
+            // The part shares the Material, CncCode and FinishShape instances of obj.
             this.material = obj.Material;
-            this.CncCode = new CncCode();
-            this.FinishShape = new FinishShape();
             this.CncCode = obj.CncCode;
             this.FinishShape = obj.FinishShape;
         }
@@ -492,11 +487,8 @@ namespace Model
                 }
 
             }
-            Part.material = new Material();
             Part.material = obj.Material;
-            Part.CncCode = new CncCode();
             Part.CncCode = obj.CncCode;
-            Part.FinishShape = new FinishShape();
             Part.FinishShape = obj.FinishShape;
         }
     }
